@@ -1,0 +1,19 @@
+/*
+ * Stand-in for user32.dll's RegisterHotKey and UnregisterHotKey, for running the launcher under
+ * mono on Linux, where no user32.dll exists. There is no desktop hotkey service behind it: both
+ * calls report success and do nothing else, so no WM_HOTKEY is ever delivered by this stand-in.
+ * Built as libuser32.so by src/Launcher.csproj.
+ */
+#include <stdint.h>
+
+int RegisterHotKey(void *hWnd, int id, int modifiers, int key)
+{
+    (void)hWnd; (void)id; (void)modifiers; (void)key;
+    return 1;
+}
+
+int UnregisterHotKey(void *hWnd, int id)
+{
+    (void)hWnd; (void)id;
+    return 1;
+}
