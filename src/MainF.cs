@@ -1307,7 +1307,7 @@ namespace Darjeeling2
                             }
 
                         }
-                    } while (buffStr.ToLower().IndexOf("<ipu>") >= 0);
+                    } while (buffStr.ToLower().IndexOf(optTag) >= 0 && buffStr.ToLower().IndexOf(optTagEnd) > buffStr.ToLower().IndexOf(optTag));
                     System.Diagnostics.Process.Start(RunchList.rList[PNum].Path, buffStr);
                 }
             }
