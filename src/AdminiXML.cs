@@ -419,7 +419,7 @@ namespace Darjeeling2
         {
             // Picture names inside a skin file are taken relative to the skin folder beside the
             // exe, while the skin file itself is opened by the path given.
-            string myPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\skin\\";        // exeのパスを取得
+            string myPath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "skin") + Path.DirectorySeparatorChar;        // exeのパスを取得
             string fPath = Filename;
 
             if (File.Exists(fPath))
@@ -511,7 +511,7 @@ namespace Darjeeling2
         /// </summary>
         public static void GetSkinFile(string Filename, ref tempSkin tSkin)
         {
-            string myPath = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\skin\\";        // exeのパスを取得
+            string myPath = Path.Combine(Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath), "skin") + Path.DirectorySeparatorChar;        // exeのパスを取得
             string fPath = Filename;
 
             if (File.Exists(fPath))

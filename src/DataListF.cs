@@ -1163,7 +1163,7 @@ public class DataListF : Form
     /// </summary>
     private void initSkinList(){
         // Skinフォルダがない場合は作成する
-        string skinFolderPath = Path.GetDirectoryName(Application.ExecutablePath) + "\\skin\\";
+        string skinFolderPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "skin") + Path.DirectorySeparatorChar;
         if (!Directory.Exists(skinFolderPath)) {Directory.CreateDirectory(skinFolderPath);}
 
         //スキンリストの掃除
