@@ -80,7 +80,7 @@ namespace Darjeeling2
             this.MinimizeBox = false;
             this.Name = "InputDialog";
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.ResumeLayout(false);
             this.PerformLayout();
         }
