@@ -19,6 +19,7 @@ namespace Darjeeling2.Tests
         protected readonly string Temp = Path.Combine(Path.GetTempPath(), "launcher-" + Guid.NewGuid().ToString("N"));
         private readonly bool skinDirExisted = Directory.Exists(SkinDir);
         private static readonly HashSet<Form> answered = new HashSet<Form>();
+        private readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
 
         protected LauncherTest()
         {
@@ -29,6 +30,7 @@ namespace Darjeeling2.Tests
 
         public void Dispose()
         {
+            timers.ForEach(t => t.Dispose());
             foreach (Form f in new ArrayList(Application.OpenForms))
             {
                 f.Dispose();
@@ -102,10 +104,11 @@ namespace Darjeeling2.Tests
         }
 
         // Answers the dialogs that open from now on, in order: each answer gets the topmost modal form.
-        protected static void Answer(params Action<Form>[] answers)
+        protected void Answer(params Action<Form>[] answers)
         {
             int next = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form top = null;
@@ -121,9 +124,16 @@ namespace Darjeeling2.Tests
             timer.Start();
         }
 
-        protected static Action<Form> Press(DialogResult result)
+        // Number of dialogs answered by Press.
+        protected int Pressed;
+
+        protected Action<Form> Press(DialogResult result)
         {
-            return f => f.DialogResult = result;
+            return f =>
+            {
+                Pressed++;
+                f.DialogResult = result;
+            };
         }
 
         protected static T Find<T>(Control parent, string name) where T : Control
