@@ -4,8 +4,6 @@
  * calls report success and do nothing else, so no WM_HOTKEY is ever delivered by this stand-in.
  * Built as libuser32.so by src/Launcher.csproj.
  */
-#include <stdint.h>
-
 int RegisterHotKey(void *hWnd, int id, int modifiers, int key)
 {
     (void)hWnd; (void)id; (void)modifiers; (void)key;

@@ -10,11 +10,6 @@ namespace Darjeeling2.Tests
     {
         private const int WM_HOTKEY = 0x0312;
 
-        private static PictureBox Slot(MainF bar, int slot)
-        {
-            return Get<PictureBox[]>(bar, "BPictures")[slot];
-        }
-
         private static void Hotkey(MainF bar, int id)
         {
             Call(bar, "WndProc", Message.Create(bar.Handle, WM_HOTKEY, (IntPtr)id, IntPtr.Zero));

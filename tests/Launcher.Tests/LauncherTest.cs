@@ -98,6 +98,12 @@ namespace Darjeeling2.Tests
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
 
+        // The bar's icon slot number `slot`.
+        protected static PictureBox Slot(MainF bar, int slot)
+        {
+            return Get<PictureBox[]>(bar, "BPictures")[slot];
+        }
+
         protected static MouseEventArgs Mouse(MouseButtons button, int x = 1, int y = 1)
         {
             return new MouseEventArgs(button, 1, x, y, 0);

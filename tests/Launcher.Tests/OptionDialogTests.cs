@@ -39,7 +39,7 @@ namespace Darjeeling2.Tests
             RunchList.rList.Add(Item("A", "/bin/true", "a"));
             RunchList.rList.Add(Item("B", "/bin/true", "b"));
             MainF bar = OpenBar();
-            Call(bar, "BPictures_MouseClick", Get<PictureBox[]>(bar, "BPictures")[0], Mouse(MouseButtons.Right));
+            Call(bar, "BPictures_MouseClick", Slot(bar, 0), Mouse(MouseButtons.Right));
             Answer(dialog =>
             {
                 ListView list = Find<ListView>(dialog, "ItemList");

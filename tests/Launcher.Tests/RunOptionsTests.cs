@@ -9,8 +9,7 @@ namespace Darjeeling2.Tests
     {
         private static void ClickSlot(MainF bar, int slot)
         {
-            PictureBox[] slots = Get<PictureBox[]>(bar, "BPictures");
-            Call(bar, "BPictures_MouseClick", slots[slot], Mouse(MouseButtons.Left));
+            Call(bar, "BPictures_MouseClick", Slot(bar, slot), Mouse(MouseButtons.Left));
         }
 
         [Fact]
