@@ -327,6 +327,7 @@ public class DataListF : Form
             Win32.SHGetFileInfo(targetFileName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
             Icon targetIcon = Icon.FromHandle(shinfo.hIcon);
             IconList.Images.Add(targetIcon);
+            Win32.DestroyIcon(shinfo.hIcon);
         }
 
         ImageIndex.Clear();
@@ -373,6 +374,7 @@ public class DataListF : Form
             Win32.SHGetFileInfo(targetFileName, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
             Icon targetIcon = Icon.FromHandle(shinfo.hIcon);
             IconList.Images.Add(targetIcon);
+            Win32.DestroyIcon(shinfo.hIcon);
             return IconList.Images.Count - 1;
         }
         return 0;
@@ -384,7 +386,7 @@ public class DataListF : Form
     {
         string exePath = string.Empty;
 
-        RegistryKey rkApp = Registry.ClassesRoot.OpenSubKey(keyPath);
+        using (RegistryKey rkApp = Registry.ClassesRoot.OpenSubKey(keyPath))
         if (rkApp != null)
         {
             // 既定のアプリケーションを取得
@@ -511,6 +513,11 @@ public class DataListF : Form
     private void TitleT_Leave(object sender, System.EventArgs e)
     {
         String temps = (sender as TextBox).Text.Trim();
+        // A blank title on the new row is ignored, so no empty item is created by tabbing through.
+        if ((temps.Trim() == "") && (nowEdit == RunchList.rList.Count))
+        {
+            return;
+        }
         if ((temps.Trim() == "") && (nowEdit != RunchList.rList.Count))
         {
             MessageBox.Show("登録名が空欄では登録できません。");
@@ -589,13 +596,13 @@ public class DataListF : Form
         
         TabNoMove = false;
         // Same case-insensitive duplicate rule as CheckChangeEdit. On a clash the previous command
-        // is restored and rList is left unchanged.
+        // is restored (cleared on the new row before its item is created) and rList is left unchanged.
         for (int i = 0; i < RunchList.rList.Count;i++)
         {
             if(RunchList.rList[i].Command.ToLower() == ComT.Text.ToLower()&&(nowEdit != i))
             {
                 MessageBox.Show("コマンドラインが重複して登録されています。");
-                ComT.Text = RunchList.rList[nowEdit].Command;
+                ComT.Text = (nowEdit < RunchList.rList.Count) ? RunchList.rList[nowEdit].Command : "";
                 ComT.Focus();
                 return;
             }
@@ -636,6 +643,8 @@ public class DataListF : Form
                 temps = "";
                 //別のテキストボックスからもこのイベントは呼ぶので何かから呼ばれたときの
                 //テキストボックスの名前を取ってテキストボックスを判断し、リストから適当なところを書き出す。
+                // On the new row before its item is created there is nothing stored, so the box is cleared.
+                if (nowEdit < RunchList.rList.Count)
                 switch ((sender as TextBox).Name)
                 {
                     case "TitleT":
@@ -884,7 +893,7 @@ public class DataListF : Form
             {
                 reCount++;
                 RunchList.rList[nowEdit].Command = tempTitle + reCount.ToString();
-                i = 0;
+                i = -1;
             }
         }
 
@@ -1196,6 +1205,8 @@ public class DataListF : Form
     /// </summary>
     private void SetSkinView(int index){
         bool noSkin = true;
+        // The pictures shown before are released once replaced, so no skin file is kept open.
+        Image oldSkinP = LoadSkinP.Image, oldIconP = IconPicP.Image, oldBack = panel1.BackgroundImage;
         if ((index > -1)&&(index < SkinFiles.Count))
         {
             if (File.Exists(SkinFiles[index].skin_file))
@@ -1254,6 +1265,10 @@ public class DataListF : Form
         Rectangle tSR = new Rectangle(0, 0, LoadSkinP.Width, LoadSkinP.Height);
 
         Canvas1.DrawImage(LoadSkinP.Image, wSR, tSR, GraphicsUnit.Pixel);
+        Canvas1.Dispose();
+        if ((oldSkinP != null) && (oldSkinP != DefaultP.Image)) { oldSkinP.Dispose(); }
+        if (oldIconP != null) { oldIconP.Dispose(); }
+        if (oldBack != null) { oldBack.Dispose(); }
 
 
         IconPicP.Top = Option.Top + mTop + 1;

@@ -24,6 +24,10 @@ namespace Darjeeling2
             ref SHFILEINFO psfi,
             uint cbSizeFileInfo,
             uint uFlags);
+
+        // Frees the icon handle that SHGetFileInfo hands out with SHGFI_ICON.
+        [DllImport("user32.dll")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
     }
 
     // SHGetFileInfoの結果を受け取る構造体

@@ -52,6 +52,14 @@ namespace Darjeeling2.Tests
                 Assert.Equal("Alpha|a", RunchList.rList[0].Title + "|" + RunchList.rList[0].Command);
 
                 Call(dialog, "IncludeItemB_Click", null, EventArgs.Empty);
+                TextBox title = Find<TextBox>(dialog, "TitleT");
+                title.Text = "typed";
+                Call(dialog, "AllTextBox_PreviewKeyDown", title, new PreviewKeyDownEventArgs(Keys.Escape));
+                Assert.Equal("", title.Text);
+                Leave(dialog, "ComT", "B", "ComT_Leave", true);
+                Assert.Equal("", Find<TextBox>(dialog, "ComT").Text);
+                Leave(dialog, "TitleT", "", "TitleT_Leave", false);
+                Assert.Equal(2, RunchList.rList.Count);
                 Leave(dialog, "TitleT", "New", "TitleT_Leave", false);
                 Leave(dialog, "PathT", "/bin/true", "PathT_Leave", false);
                 Leave(dialog, "ComT", "new", "ComT_Leave", false);
