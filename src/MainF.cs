@@ -192,8 +192,8 @@ namespace Darjeeling2
         private static String _GetDefaultExePath(string keyPath)
         {
             String exe = "";
-            Microsoft.Win32.RegistryKey cuKey =
-                Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(keyPath);
+            using (Microsoft.Win32.RegistryKey cuKey =
+                Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(keyPath))
             if (cuKey != null)
             {
                 string defStr = (string)cuKey.GetValue(string.Empty);
@@ -280,6 +280,7 @@ namespace Darjeeling2
                 hImgSmall = Darjeeling2.Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Darjeeling2.Win32.SHGFI_ICON | Darjeeling2.Win32.SHGFI_SMALLICON);
                 Icon icbuf = Icon.FromHandle(shinfo.hIcon);
                 IconList.Images.Add(icbuf);
+                Win32.DestroyIcon(shinfo.hIcon);
             }
             else
             {
@@ -332,6 +333,7 @@ namespace Darjeeling2
                 hImgSmall = Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Darjeeling2.Win32.SHGFI_ICON | Darjeeling2.Win32.SHGFI_SMALLICON);
                 Icon icbuf = Icon.FromHandle(shinfo.hIcon);
                 IconList.Images.Add(icbuf);
+                Win32.DestroyIcon(shinfo.hIcon);
                 return IconList.Images.Count - 1;
             }
             return 0;
@@ -342,11 +344,14 @@ namespace Darjeeling2
             // The option picture is 20 by 20. The 16-pixel icon is drawn with a 2-pixel margin on
             // each side.
             Bitmap b = new Bitmap(ButtonSize + 4, MasterHeight - 8 );
+            Image oldImage = OptionP.Image;
             OptionP.Image = b;
+            if (oldImage != null) { oldImage.Dispose(); }
             Graphics g = Graphics.FromImage(this.OptionP.Image);
             Rectangle rectDist = new Rectangle(2, 2, ButtonSize, ButtonSize);
             Rectangle rectSor = new Rectangle(0, 0, ButtonSize, ButtonSize);
             g.DrawImage(IconList.Images[ImageIndex], rectDist, rectSor, GraphicsUnit.Pixel);
+            g.Dispose();
         }
 
         /// <summary>
@@ -683,7 +688,7 @@ namespace Darjeeling2
                     BPictures[i].DragEnter -= new System.Windows.Forms.DragEventHandler(ALLP_DragEnter);
                     BPictures[i].DragDrop -= new System.Windows.Forms.DragEventHandler(ALLP_DragDrop);
                     BPictures[i].MouseLeave -= new EventHandler(BPictures_MouseLeave);
-
+                    BPictures[i].Dispose();
                 }
             }
             this.ResumeLayout(false);
@@ -758,6 +763,8 @@ namespace Darjeeling2
                 switch ((int)m.WParam)
                 {
                     case HOTKEY_KEEPTOP:
+                        // As with a left click on the label, the hold keeps the top state fixed.
+                        if (myStatus.keepHold) break;
                         if (myStatus.keepTop)
                         {
                             myStatus.keepTop = false;
