@@ -350,16 +350,16 @@ public class DataListF : Form
         String targetFileName = RunchList.rList[index].Path;
 
         //まずはパスが空っぽだったらデフォルトアイコン
-        if (targetFileName.Trim() == "") {return 0;}
+        if (targetFileName.Trim() == "") {return Darjeeling;}
         
         //次にhttpから始まるパスだったらリンクアイコンへ
         if (targetFileName.Length > 3)  {
             string chkstr = targetFileName.Substring(0, 4).ToLower();
-            if (chkstr == "http" || chkstr == "abou") return 1;
+            if (chkstr == "http" || chkstr == "abou") return URL;
         }
 
         //次にフォルダならフォルダアイコンへ
-        if (Directory.Exists(targetFileName)) return 2;
+        if (Directory.Exists(targetFileName)) return Folder;
 
         //指定されたものがファイルだったら
         if (File.Exists(targetFileName))
@@ -377,7 +377,7 @@ public class DataListF : Form
             Win32.DestroyIcon(shinfo.hIcon);
             return IconList.Images.Count - 1;
         }
-        return 0;
+        return Darjeeling;
     }
 
     //既定のアプリケーションを取得

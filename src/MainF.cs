@@ -304,7 +304,7 @@ namespace Darjeeling2
             string iconfile = RunchList.rList[index].Path;
             if (iconfile.Trim() == "")
             {
-                return 0;
+                return Darjeeling;
             }
             // The length check keeps Substring(0, 4) from throwing on paths shorter than four
             // characters.
@@ -312,12 +312,12 @@ namespace Darjeeling2
             {
                 if (iconfile.Substring(0, 4).ToLower() == "http" || iconfile.Substring(0, 4).ToLower() == "abou")
                 {
-                    return 1;
+                    return URL;
                 }
             }
             if (Directory.Exists(iconfile))
             {
-                return 2;
+                return Folder;
             }
             if (File.Exists(iconfile))
             {
@@ -336,7 +336,7 @@ namespace Darjeeling2
                 Win32.DestroyIcon(shinfo.hIcon);
                 return IconList.Images.Count - 1;
             }
-            return 0;
+            return Darjeeling;
         }
 
         private void OptionP_PutIcon(int ImageIndex)
@@ -620,14 +620,14 @@ namespace Darjeeling2
                     else
 	                {
 		                InformationL.Text = "No Item";
-        		        OptionP_PutIcon(0);
+        		        OptionP_PutIcon(Darjeeling);
                  }
                     
                 }
                 else
                 {
                     InformationL.Text = "No Item";
-                    OptionP_PutIcon(0);
+                    OptionP_PutIcon(Darjeeling);
                 }
             }
             else
@@ -641,7 +641,7 @@ namespace Darjeeling2
                 else
                 {
                     InformationL.Text = "No Item";
-                    OptionP_PutIcon(0);
+                    OptionP_PutIcon(Darjeeling);
                 }
             }
 
@@ -650,7 +650,7 @@ namespace Darjeeling2
         private void BPictures_MouseLeave(object sender, EventArgs e)
         {
             MouseOverBPictures = false;
-            OptionP_PutIcon(0);
+            OptionP_PutIcon(Darjeeling);
         }
 
         private void MakeBPictures(int lot)
@@ -837,7 +837,7 @@ namespace Darjeeling2
             if (MouseOverBPictures)
             {
                 MouseOverBPictures = false;
-                OptionP_PutIcon(0);
+                OptionP_PutIcon(Darjeeling);
             }
             if ((e.Button & MouseButtons.Left) == MouseButtons.Left)
             {
@@ -1013,7 +1013,7 @@ namespace Darjeeling2
                 DeleteBPicture();
                 this.Width = 176;
             }
-            OptionP_PutIcon(0);
+            OptionP_PutIcon(Darjeeling);
 
         }
         #endregion
@@ -1049,7 +1049,7 @@ namespace Darjeeling2
             {
                 ShowDataListF = false;
                 MouseOverBPictures = false;
-                OptionP_PutIcon(0);
+                OptionP_PutIcon(Darjeeling);
                 myStatus.X = this.Left;
                 myStatus.Y = this.Top;
                 DataListF D1 = new DataListF(Mode, PNum, getPath);
