@@ -274,7 +274,7 @@ public class DataListF : Form
         switch(Mode)
         {
             case mItems:
-                TabCont.SelectedIndex = 2;
+                TabCont.SelectedIndex = tabItems;
                 if (getPath != "")
                 {
                     DragDrop_After();
