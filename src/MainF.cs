@@ -277,7 +277,7 @@ namespace Darjeeling2
                 // Without a skin picture, the folder icon is the shell's small icon for this
                 // application's own directory.
                 iconfile = Path.GetDirectoryName(Application.ExecutablePath);
-                hImgSmall = Darjeeling2.Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Darjeeling2.Win32.SHGFI_ICON | Darjeeling2.Win32.SHGFI_SMALLICON);
+                hImgSmall = Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
                 Icon icbuf = Icon.FromHandle(shinfo.hIcon);
                 IconList.Images.Add(icbuf);
                 Win32.DestroyIcon(shinfo.hIcon);
@@ -330,7 +330,7 @@ namespace Darjeeling2
                     acShellLink.Dispose();
                     acShellLink = null;
                 }
-                hImgSmall = Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Darjeeling2.Win32.SHGFI_ICON | Darjeeling2.Win32.SHGFI_SMALLICON);
+                hImgSmall = Win32.SHGetFileInfo(iconfile, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), Win32.SHGFI_ICON | Win32.SHGFI_SMALLICON);
                 Icon icbuf = Icon.FromHandle(shinfo.hIcon);
                 IconList.Images.Add(icbuf);
                 Win32.DestroyIcon(shinfo.hIcon);
@@ -806,8 +806,8 @@ namespace Darjeeling2
                         // The cursor is converted to CommandB coordinates, so any position outside
                         // 0..Width by 0..Height counts as outside the box.
                         Point p = CommandB.PointToClient(Cursor.Position);
-                        int pX = (int)p.X;
-                        int pY = (int)CommandB.PointToClient(Cursor.Position).Y;
+                        int pX = p.X;
+                        int pY = CommandB.PointToClient(Cursor.Position).Y;
 
                         if (pX < 0 || pX > CommandB.Width || pY < 0 || pY > CommandB.Height)
                         {
@@ -1073,8 +1073,8 @@ namespace Darjeeling2
             if (InformationL.Visible)
             {
                 Point p = CommandB.PointToClient(Cursor.Position);
-                int pX = (int)p.X;
-                int pY = (int)CommandB.PointToClient(Cursor.Position).Y;
+                int pX = p.X;
+                int pY = CommandB.PointToClient(Cursor.Position).Y;
                 // A click on the form only opens the command box when it falls strictly inside the
                 // area the box occupies.
                 if (pX > 0 && pX < CommandB.Width && pY > 0 && pY < CommandB.Height)
