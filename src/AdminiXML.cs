@@ -335,10 +335,10 @@ namespace Darjeeling2
                     int page = 0;
                     string temp = "";
 
-                    // ct records whether the last Page parsed. Items after an unparsable Page are
-                    // skipped so they do not land on the previous entry. It starts true, so an
-                    // Item before any Page would index an empty list.
-                    bool ct = true;
+                    // pageParsed records whether the last Page parsed. Items after an unparsable
+                    // Page are skipped so they do not land on the previous entry. It starts true,
+                    // so an Item before any Page would index an empty list.
+                    bool pageParsed = true;
 
                     while (dreader.Read())
                     {
@@ -347,17 +347,17 @@ namespace Darjeeling2
                             case "Page": // ページ番号
                                 if (int.TryParse(dreader.ReadString(), out page))
                                 {
-                                    ct = true;
+                                    pageParsed = true;
                                     UPageList.uList.Add(new UserPage());
                                     UPageList.uList[UPageList.uList.Count - 1].Page = page;
                                 }
                                 else
-                                    ct = false;
+                                    pageParsed = false;
                                 break;
 
                             case "Item": // アイテム番号
                                 temp = dreader.ReadString();
-                                if (ct && int.TryParse(temp, out page))
+                                if (pageParsed && int.TryParse(temp, out page))
                                 {
                                     // Only the most recent entry is updated. A second Item under
                                     // the same Page replaces the first.
@@ -480,22 +480,16 @@ namespace Darjeeling2
                                 break;
 
                             case "Page_FontColor": // ページ情報文字色
-                                int pFont;
                                 // A missing or unparsable colour gives 0.
-                                int.TryParse(dreader.ReadString(), out pFont);
-                                mySkin.page_fontcolor = pFont;
+                                int.TryParse(dreader.ReadString(), out mySkin.page_fontcolor);
                                 break;
                             
                             case "Information_FontColor": // 案内文字色
-                                int iFont;
-                                int.TryParse(dreader.ReadString(), out iFont);
-                                mySkin.information_fontcolor = iFont;
+                                int.TryParse(dreader.ReadString(), out mySkin.information_fontcolor);
                                 break;
 
                             case "KeepTop_FontColor": // 前面固定案内文字色
-                                int tFont;
-                                int.TryParse(dreader.ReadString(), out tFont);
-                                mySkin.hold_fontcolor = tFont;
+                                int.TryParse(dreader.ReadString(), out mySkin.hold_fontcolor);
                                 break;
                         }
                     }
@@ -568,22 +562,16 @@ namespace Darjeeling2
                                 }
                                 break;
                             case "Page_FontColor": // ページ情報文字色
-                                int pFont;
                                 // A missing or unparsable colour gives 0.
-                                int.TryParse(dreader.ReadString(), out pFont);
-                                tSkin.page_fontcolor = pFont;
+                                int.TryParse(dreader.ReadString(), out tSkin.page_fontcolor);
                                 break;
 
                             case "Information_FontColor": // 案内文字色
-                                int iFont;
-                                int.TryParse(dreader.ReadString(), out iFont);
-                                tSkin.information_fontcolor = iFont;
+                                int.TryParse(dreader.ReadString(), out tSkin.information_fontcolor);
                                 break;
 
                             case "KeepTop_FontColor": // 前面固定案内文字色
-                                int tFont;
-                                int.TryParse(dreader.ReadString(), out tFont);
-                                tSkin.hold_fontcolor = tFont;
+                                int.TryParse(dreader.ReadString(), out tSkin.hold_fontcolor);
                                 break;
                         }
                     }
