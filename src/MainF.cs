@@ -948,8 +948,8 @@ namespace Darjeeling2
                 // under the icons, and a tail of TailWidth. The strip width is the skin width
                 // minus TopWidth, PageWidth and TailWidth. If that is narrower than one button, no
                 // tiling is done and only the head and tail are drawn.
-                int resId = SkinLoadP.Width - TopWidth - PageWidth - TailWidth;
-                if (resId < ButtonWidth)
+                int stripWidth = SkinLoadP.Width - TopWidth - PageWidth - TailWidth;
+                if (stripWidth < ButtonWidth)
                 {
                     this.BackgroundImage = this.BackyardP.Image;
                     return;
@@ -958,23 +958,23 @@ namespace Darjeeling2
                 // 250-pixel skin gives 250 - 33 - 14 - 143 = 60, which trims to 54. With icon_row
                 // 10 the icon area is 180 wide, so three full copies cover 162 pixels, and the
                 // remaining 18 are drawn by the block below at 47 + 162.
-                resId = resId - (resId % ButtonWidth);
-                int c1 = (myStatus.icon_row * ButtonWidth) / resId;
-                for (int i = 0; i < c1; i++)
+                stripWidth = stripWidth - (stripWidth % ButtonWidth);
+                int copies = (myStatus.icon_row * ButtonWidth) / stripWidth;
+                for (int i = 0; i < copies; i++)
                 {
-                    rectDist = new Rectangle(BPictureStartLeft + (resId * i), 0, resId, MasterHeight);
-                    rectSor = new Rectangle(BPictureStartLeft, 0, resId, MasterHeight);
+                    rectDist = new Rectangle(BPictureStartLeft + (stripWidth * i), 0, stripWidth, MasterHeight);
+                    rectSor = new Rectangle(BPictureStartLeft, 0, stripWidth, MasterHeight);
                     g.DrawImage(SkinLoadP.Image, rectDist, rectSor, GraphicsUnit.Pixel);
 
                 }
                 // This is the part of the icon area left uncovered by whole copies of the strip.
                 // It is filled from the start of the strip, placed flush against the right end of
                 // the icon area.
-                resId = (myStatus.icon_row * ButtonWidth) % resId;
-                if (resId > 0)
+                stripWidth = (myStatus.icon_row * ButtonWidth) % stripWidth;
+                if (stripWidth > 0)
                 {
-                    rectDist = new Rectangle(BPictureStartLeft + (myStatus.icon_row * ButtonWidth - resId) , 0, resId, MasterHeight);
-                    rectSor = new Rectangle(BPictureStartLeft, 0, resId, MasterHeight);
+                    rectDist = new Rectangle(BPictureStartLeft + (myStatus.icon_row * ButtonWidth - stripWidth) , 0, stripWidth, MasterHeight);
+                    rectSor = new Rectangle(BPictureStartLeft, 0, stripWidth, MasterHeight);
                     g.DrawImage(SkinLoadP.Image, rectDist, rectSor, GraphicsUnit.Pixel);
                 }
             }
