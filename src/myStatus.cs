@@ -89,14 +89,14 @@ namespace Darjeeling2
     }
 
     // スキン一時記憶用クラス
+    /// <summary>
+    /// Instance counterpart of mySkin, filled by AdminiXML.GetSkinFile without touching the
+    /// static mySkin values.
+    /// </summary>
     class tempSkin
     {
         // カスタマイズ情報格納クラスを取り敢えずまとめ
         public int page_fontcolor = 0;
-        /// <summary>
-        /// Instance counterpart of mySkin, filled by AdminiXML.GetSkinFile without touching the
-        /// static mySkin values.
-        /// </summary>
         public int information_fontcolor = 0;
         public int hold_fontcolor = 0;
         public string skin_file = "";       // スキンファイル名
