@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Darjeeling2.Tests
 {
-    // Jobs 2, 4-10 and 16: the bar driven through its own handlers.
+    // The bar driven through its own handlers.
     public class BarTests : LauncherTest
     {
         private const int WM_HOTKEY = 0x0312;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Darjeeling2.Tests
 {
-    // Jobs 12-15: the option dialog, opened as the bar opens it and driven through its handlers.
+    // The option dialog, opened as the bar opens it and driven through its handlers.
     public class OptionDialogTests : LauncherTest
     {
         private void OpenOptions(MainF bar, Action<Form> drive)

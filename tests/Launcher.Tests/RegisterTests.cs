@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Darjeeling2.Tests
 {
-    // Job 11: a dropped shortcut or internet shortcut registers its target as a new item.
+    // A dropped shortcut or internet shortcut registers its target as a new item.
     public class RegisterTests : LauncherTest
     {
         // A Shell Link file: header, an ID list, LinkInfo with an ANSI local base path, then the

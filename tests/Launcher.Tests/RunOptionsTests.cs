@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Darjeeling2.Tests
 {
-    // Job 3: each <opt>prompt</opt> in an item's options is asked for before the item runs.
+    // Each <opt>prompt</opt> in an item's options is asked for before the item runs.
     public class RunOptionsTests : LauncherTest
     {
         private static void ClickSlot(MainF bar, int slot)

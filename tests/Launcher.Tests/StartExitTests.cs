@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Darjeeling2.Tests
 {
-    // Jobs 1 and 17: the bar starts from its saved files and saves its place and options on exit.
+    // The bar starts from its saved files and saves its place and options on exit.
     public class StartExitTests : LauncherTest
     {
         [Fact]
