@@ -918,7 +918,7 @@ public class DataListF : Form
     /// TabNoMove cancels exactly one tab change and is then cleared. Mode follows the selected tab
     /// index, and the page tab is rebuilt from current data every time it is entered.
     /// </summary>
-    private void tabControl1_Selecting(System.Object sender, System.Windows.Forms.TabControlCancelEventArgs e)
+    private void TabCont_Selecting(System.Object sender, System.Windows.Forms.TabControlCancelEventArgs e)
     {
         //アイテムの登録が途中だったらタブを移動できないようにする（TabNoMoveフラグ）
 
@@ -1181,17 +1181,17 @@ public class DataListF : Form
         tempSkin wSk = new tempSkin();
 
         DirectoryInfo cfolder = new DirectoryInfo(skinFolderPath);
-        foreach (FileInfo files in cfolder.GetFiles())
+        foreach (FileInfo file in cfolder.GetFiles())
         {
             //フォルダの中のファイルが拡張子　ｓｋｎだったら
-            if (files.Extension.ToLower() == ".skn")
+            if (file.Extension.ToLower() == ".skn")
             {
                 wSk = new tempSkin();
-                AdminiXML.GetSkinFile(files.FullName, ref wSk);
+                AdminiXML.GetSkinFile(file.FullName, ref wSk);
                 SkinFiles.Add(new tempSkin());
                 SkinFiles[SkinFiles.Count - 1] = wSk;
                 SkinList.Items.Add(wSk.skin_name);
-                if(Path.GetFileName(myStatus.skin_file) == files.Name){
+                if(Path.GetFileName(myStatus.skin_file) == file.Name){
                     nowSkin = SkinFiles.Count - 1;
                 }
             }
@@ -1827,7 +1827,7 @@ public class DataListF : Form
         this.TabCont.SelectedIndex = 0;
         this.TabCont.Size = new Size(573, 418);
         this.TabCont.TabIndex = 3;
-        this.TabCont.Selecting += new TabControlCancelEventHandler(this.tabControl1_Selecting);
+        this.TabCont.Selecting += new TabControlCancelEventHandler(this.TabCont_Selecting);
         // 
         // OptionPage
         // 
